@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Text;
+using System.Xml;
 using System.Xml.Linq;
 
 namespace Fenrarel.Civil.TableExport
@@ -129,8 +130,6 @@ namespace Fenrarel.Civil.TableExport
         {
             get
             {
-                // The list separator follows CurrentCulture while the decimal separator below
-                // follows CurrentUICulture, so the two can come from different cultures.
                 var ret = System.Globalization.CultureInfo.CurrentCulture.TextInfo.ListSeparator;
                 if (!String.IsNullOrEmpty(TextListStoreSeparator)) ret = TextListStoreSeparator;
                 return ret;
@@ -144,9 +143,8 @@ namespace Fenrarel.Civil.TableExport
         {
             get
             {
-                // On a machine whose UI culture is German with no stored value, this yields ","
-                // rather than ".".
-                var ret = System.Globalization.CultureInfo.CurrentUICulture.NumberFormat.NumberDecimalSeparator;
+                // Follows the regional number format, as the list separator above does.
+                var ret = System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator;
                 if (!String.IsNullOrEmpty(NumberDecimalStoreSeparator)) ret = NumberDecimalStoreSeparator;
                 return ret;
             }
@@ -178,7 +176,7 @@ namespace Fenrarel.Civil.TableExport
                 // for the rest, so a damaged file behaves like a partly missing one.
                 try
                 {
-                    var el1 = XElement.Load(_xmlFilePath);
+                    var el1 = XElement.Load(_xmlFilePath, LoadOptions.PreserveWhitespace);
                     // Elements are looked up in the root's namespace, so a file whose root carries
                     // a default namespace still loads.
                     XNamespace ns = el1.Name.Namespace;
@@ -213,9 +211,7 @@ namespace Fenrarel.Civil.TableExport
         {
             // create directory
             var dir = Path.GetDirectoryName(_xmlFilePath);
-            // If the path has no directory part, GetDirectoryName returns an empty string,
-            // Directory.Exists is false and CreateDirectory throws, so Store returns false.
-            if (!Directory.Exists(dir))
+            if (!String.IsNullOrEmpty(dir) && !Directory.Exists(dir))
             {
                 try { Directory.CreateDirectory(dir); }
                 catch (Exception) { return false; }
@@ -236,7 +232,9 @@ namespace Fenrarel.Civil.TableExport
             {
                 // The file is written without the namespace, so the element names here must stay
                 // in step with those read by the constructor.
-                xElem1.Save(_xmlFilePath);
+                // CR is written as a character reference, so the reader doesn't turn it into LF.
+                var xmlSettings = new XmlWriterSettings { Indent = true, NewLineHandling = NewLineHandling.Entitize };
+                using (var writer = XmlWriter.Create(_xmlFilePath, xmlSettings)) xElem1.Save(writer);
                 return true;
             }
             catch (Exception) { return false; }

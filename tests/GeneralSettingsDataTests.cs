@@ -2,6 +2,7 @@ using System;
 using System.Globalization;
 using System.IO;
 using System.Text;
+using System.Threading;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -54,36 +55,65 @@ namespace Fenrarel.Civil.TableExport.Tests
         }
 
         [Fact]
-        public void StoreCreatesTheFolderAndLoadsBack()
+        public void StoreCreatesTheFolderAndLoadsBackEveryValue()
         {
             var path = Path.Combine(_dir, "sub", "GeneralSettings.xml");
             var settings = new GeneralSettingsData(path);
-            settings.NewLineStoreString = "|";
+            settings.NewLineStoreString = "\r";
             settings.NumberDecimalStoreSeparator = ",";
-            settings.TextListStoreSeparator = ";";
-            settings.Prefix = "<";
-            settings.Suffix = ">";
+            settings.TextListStoreSeparator = "\t";
+            settings.Prefix = " ";
+            settings.Suffix = "\r\n";
             settings.EncodingStoreString = "1252";
 
             Assert.True(settings.Store());
             var loaded = new GeneralSettingsData(path);
 
-            Assert.Equal("|", loaded.NewLineStoreString);
+            Assert.Equal("\r", loaded.NewLineStoreString);
             Assert.Equal(",", loaded.NumberDecimalStoreSeparator);
-            Assert.Equal(";", loaded.TextListStoreSeparator);
-            Assert.Equal("<", loaded.Prefix);
-            Assert.Equal(">", loaded.Suffix);
+            Assert.Equal("\t", loaded.TextListStoreSeparator);
+            Assert.Equal(" ", loaded.Prefix);
+            Assert.Equal("\r\n", loaded.Suffix);
             Assert.Equal("1252", loaded.EncodingStoreString);
+        }
+
+        [Fact]
+        public void StoresToABareFileName()
+        {
+            Directory.CreateDirectory(_dir);
+            var cwd = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = _dir;
+            try
+            {
+                var settings = new GeneralSettingsData("GeneralSettings.xml");
+                settings.Prefix = "<";
+
+                Assert.True(settings.Store());
+                Assert.Equal("<", new GeneralSettingsData(Path.Combine(_dir, "GeneralSettings.xml")).Prefix);
+            }
+            finally { Environment.CurrentDirectory = cwd; }
         }
 
         [Fact]
         public void EffectiveValuesFallBackToTheSystem()
         {
             var settings = new GeneralSettingsData(Path.Combine(_dir, "none.xml"));
-
-            Assert.Equal(Environment.NewLine, settings.NewLineString);
-            Assert.Equal(CultureInfo.CurrentCulture.TextInfo.ListSeparator, settings.TextListSeparator);
-            Assert.Equal(CultureInfo.CurrentUICulture.NumberFormat.NumberDecimalSeparator, settings.NumberDecimalSeparator);
+            var thread = Thread.CurrentThread;
+            var culture = thread.CurrentCulture;
+            var uiCulture = thread.CurrentUICulture;
+            thread.CurrentCulture = new CultureInfo("de-DE");
+            thread.CurrentUICulture = new CultureInfo("en-US");
+            try
+            {
+                Assert.Equal(Environment.NewLine, settings.NewLineString);
+                Assert.Equal(";", settings.TextListSeparator);
+                Assert.Equal(",", settings.NumberDecimalSeparator);
+            }
+            finally
+            {
+                thread.CurrentCulture = culture;
+                thread.CurrentUICulture = uiCulture;
+            }
 
             settings.NewLineStoreString = "|";
             settings.TextListStoreSeparator = "#";
