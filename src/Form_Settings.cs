@@ -161,8 +161,8 @@ namespace Fenrarel.Civil.TableExport
             }
 
             // Prefix & Suffix
-            if (generalSettings.Prefix.Equals(Settings.PrefixExcel) &&
-                generalSettings.Suffix.Equals(Settings.SuffixExcel))
+            if (Settings.PrefixExcel.Equals(generalSettings.Prefix) &&
+                Settings.SuffixExcel.Equals(generalSettings.Suffix))
                 radioButton_psForXls.Checked = true;
             // Other
             else

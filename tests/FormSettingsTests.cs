@@ -71,10 +71,7 @@ namespace Fenrarel.Civil.TableExport.Tests
         [Fact]
         public void ChoicesChangeTheSettingsAndSummary()
         {
-            var stored = new GeneralSettingsData(NoFile);
-            stored.Prefix = "";
-            stored.Suffix = "";
-            using (var form = Open(stored))
+            using (var form = Open(new GeneralSettingsData(NoFile)))
             {
                 Find<RadioButton>(form, "radioButton_r").Checked = true;
                 Find<RadioButton>(form, "radioButton_ndsOther").Checked = true;
@@ -113,10 +110,7 @@ namespace Fenrarel.Civil.TableExport.Tests
         [InlineData("button_cancel", DialogResult.Cancel)]
         public void ButtonsSetTheDialogResult(string button, DialogResult result)
         {
-            var settings = new GeneralSettingsData(NoFile);
-            settings.Prefix = "";
-            settings.Suffix = "";
-            using (var form = Open(settings))
+            using (var form = Open(new GeneralSettingsData(NoFile)))
             {
                 Find<Button>(form, button).PerformClick();
                 Assert.Equal(result, form.DialogResult);
