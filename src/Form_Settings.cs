@@ -232,6 +232,7 @@ namespace Fenrarel.Civil.TableExport
         private void radioButton_ndsOther_CheckedChanged(object sender, EventArgs e)
         {
             textBox_numbDecSep.Enabled = radioButton_ndsOther.Checked;
+            _generalSettings.NumberDecimalStoreSeparator = Support.ToValue(textBox_numbDecSep.Text);
         }
 
 
@@ -240,6 +241,7 @@ namespace Fenrarel.Civil.TableExport
         private void radioButton_tlsOther_CheckedChanged(object sender, EventArgs e)
         {
             textBox_txtLstSep.Enabled = radioButton_tlsOther.Checked;
+            _generalSettings.TextListStoreSeparator = Support.ToValue(textBox_txtLstSep.Text);
         }
 
         /// <summary>

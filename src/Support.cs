@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Text.RegularExpressions;
 using Autodesk.AutoCAD.ApplicationServices;
 using Autodesk.AutoCAD.EditorInput;
 
@@ -11,11 +12,12 @@ namespace Fenrarel.Civil.TableExport
     public static class Support
     {
         /// <summary>
-        /// Each pair maps a control character to its escaped two-character form, and ToDisplay and
-        /// ToValue walk the pairs in the same order.
+        /// Each pair maps a character to its escaped two-character form. The backslash comes first,
+        /// so ToDisplay doesn't escape the backslashes that the later pairs add.
         /// </summary>
         private static Dictionary<string, string> replPairs = new Dictionary<string, string>()
 		{
+			{ "\\", @"\\" },
 			{ "\0", @"\0" },
 			{ "\a", @"\a" },
 			{ "\b", @"\b" },
@@ -52,15 +54,17 @@ namespace Fenrarel.Civil.TableExport
         /// <returns>Returns the original string value.</returns>
         public static string ToValue(this string display)
         {
-            // Unlike ToDisplay, this method has no null check, so a null input throws on the first
-            // Replace.
-            string value = display;
-            foreach (var pair in replPairs)
+            // Unlike ToDisplay, this method has no null check, so a null input throws in
+            // Regex.Replace.
+            // One pass, so the character after an escaped backslash doesn't start another pair.
+            string value = Regex.Replace(display, @"\\.", m =>
             {
-                // A literal backslash followed by a letter typed by the user, such as "C:\new", is
-                // turned into a control character here and cannot be kept as text.
-                value = value.Replace(pair.Value, pair.Key);
-            }
+                foreach (var pair in replPairs)
+                {
+                    if (pair.Value == m.Value) return pair.Key;
+                }
+                return m.Value;
+            }, RegexOptions.Singleline);
 
             return value;
         }

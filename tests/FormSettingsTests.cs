@@ -76,8 +76,12 @@ namespace Fenrarel.Civil.TableExport.Tests
                 Find<RadioButton>(form, "radioButton_r").Checked = true;
                 Find<RadioButton>(form, "radioButton_ndsOther").Checked = true;
                 Find<TextBox>(form, "textBox_numbDecSep").Text = "_";
+                Find<RadioButton>(form, "radioButton_point").Checked = true;
+                Find<RadioButton>(form, "radioButton_ndsOther").Checked = true;
                 Find<RadioButton>(form, "radioButton_tlsOther").Checked = true;
                 Find<TextBox>(form, "textBox_txtLstSep").Text = @"\t";
+                Find<RadioButton>(form, "radioButton_tlsSystem").Checked = true;
+                Find<RadioButton>(form, "radioButton_tlsOther").Checked = true;
                 Find<RadioButton>(form, "radioButton_psOther").Checked = true;
                 Find<TextBox>(form, "textBox_pref").Text = "<";
                 Find<RadioButton>(form, "radioButton_encCodePage").Checked = true;

@@ -12,6 +12,7 @@ namespace Fenrarel.Civil.TableExport.Tests
         {
             Assert.Equal(@"a\r\n\tb", "a\r\n\tb".ToDisplay());
             Assert.Equal("a\r\n\tb", @"a\r\n\tb".ToValue());
+            Assert.Equal(@"C:\temp\", @"C:\temp\".ToDisplay().ToValue());
             Assert.Null(((string)null).ToDisplay());
         }
 
