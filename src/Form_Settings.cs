@@ -67,11 +67,11 @@ namespace Fenrarel.Civil.TableExport
             radioButton_nlOther.Text = Messages.FormSettingsOthers + ":";
 
             groupBox_numbDecSep.Text = Messages.FormSettingsNumDecSep;
-            radioButton_ndsSystem.Text = Messages.FormSettingsSistem;
+            radioButton_ndsSystem.Text = Messages.FormSettingsSystem;
             radioButton_ndsOther.Text = Messages.FormSettingsOther + ":";
 
             groupBox_textListSep.Text = Messages.FormSettingsTxtLstSep;
-            radioButton_tlsSystem.Text = Messages.FormSettingsSistem;
+            radioButton_tlsSystem.Text = Messages.FormSettingsSystem;
             radioButton_tlsOther.Text = Messages.FormSettingsOther + ":";
 
             groupBox_prefSuff.Text = Messages.FormSettingsPrefSuff;
@@ -86,7 +86,7 @@ namespace Fenrarel.Civil.TableExport
             // Настраиваем Summary
             label_summary.Text = Messages.FormSettingsSummary + ":";
 
-            button_cancel.Text = Messages.FormSettingsCansel;
+            button_cancel.Text = Messages.FormSettingsCancel;
             button_default.Text = Messages.FormSettingsDefault;
 
 
