@@ -20,7 +20,7 @@ namespace Fenrarel.Civil.TableExport
         private string _numberDecimalStoreSeparator;
         private string _prefix;
         private string _suffix;
-        private string _encodingString;
+        private string _encodingStoreString;
 
         /// <summary>
         /// Handlers stay attached when the struct is copied, and the constructor raises this once
@@ -70,7 +70,7 @@ namespace Fenrarel.Civil.TableExport
         }
 
         /// <summary>
-        /// Gets or sets a string jobFile prefix.
+        /// Gets or sets a string value prefix.
         /// </summary>
         public string Prefix
         {
@@ -83,7 +83,7 @@ namespace Fenrarel.Civil.TableExport
         }
 
         /// <summary>
-        /// Gets or sets a string jobFile suffix.
+        /// Gets or sets a string value suffix.
         /// </summary>
         public string Suffix
         {
@@ -100,10 +100,10 @@ namespace Fenrarel.Civil.TableExport
         /// </summary>
         public string EncodingStoreString
         {
-            get { return _encodingString; }
+            get { return _encodingStoreString; }
             set
             {
-                _encodingString = value;
+                _encodingStoreString = value;
                 if (Modified != null) Modified(this, new EventArgs());
             }
         }
@@ -176,27 +176,27 @@ namespace Fenrarel.Civil.TableExport
                 // for the rest, so a damaged file behaves like a partly missing one.
                 try
                 {
-                    var el1 = XElement.Load(_xmlFilePath, LoadOptions.PreserveWhitespace);
+                    var root = XElement.Load(_xmlFilePath, LoadOptions.PreserveWhitespace);
                     // Elements are looked up in the root's namespace, so a file whose root carries
                     // a default namespace still loads.
-                    XNamespace ns = el1.Name.Namespace;
+                    XNamespace ns = root.Name.Namespace;
 
-                    var valueNew = el1.Element(ns + "NewLine");
+                    var valueNew = root.Element(ns + "NewLine");
                     if (valueNew != null) this.NewLineStoreString = valueNew.Value;
 
-                    var valueDec = el1.Element(ns + "NumberDecimalSeparator");
+                    var valueDec = root.Element(ns + "NumberDecimalSeparator");
                     if (valueDec != null) this.NumberDecimalStoreSeparator = valueDec.Value;
 
-                    var valueSep = el1.Element(ns + "TextListSeparator");
+                    var valueSep = root.Element(ns + "TextListSeparator");
                     if (valueSep != null) this.TextListStoreSeparator = valueSep.Value;
 
-                    var valuePre = el1.Element(ns + "Prefix");
+                    var valuePre = root.Element(ns + "Prefix");
                     if (valuePre != null) this.Prefix = valuePre.Value;
 
-                    var valueSuf = el1.Element(ns + "Suffix");
+                    var valueSuf = root.Element(ns + "Suffix");
                     if (valueSuf != null) this.Suffix = valueSuf.Value;
 
-                    var valueEnc = el1.Element(ns + "Encoding");
+                    var valueEnc = root.Element(ns + "Encoding");
                     if (valueEnc != null) this.EncodingStoreString = valueEnc.Value;
                 }
                 catch (Exception) { }
@@ -218,15 +218,15 @@ namespace Fenrarel.Civil.TableExport
             }
             
             // save general settings file
-            var xElem1 = new XElement("GeneralSettings");
+            var root = new XElement("GeneralSettings");
             // SetElementValue with a null value adds no element, so unset settings are simply
             // absent from the file and load back as null.
-            xElem1.SetElementValue("NewLine", this.NewLineStoreString);
-            xElem1.SetElementValue("NumberDecimalSeparator", this.NumberDecimalStoreSeparator);
-            xElem1.SetElementValue("TextListSeparator", this.TextListStoreSeparator);
-            xElem1.SetElementValue("Prefix", this.Prefix);
-            xElem1.SetElementValue("Suffix", this.Suffix);
-            xElem1.SetElementValue("Encoding", this.EncodingStoreString);
+            root.SetElementValue("NewLine", this.NewLineStoreString);
+            root.SetElementValue("NumberDecimalSeparator", this.NumberDecimalStoreSeparator);
+            root.SetElementValue("TextListSeparator", this.TextListStoreSeparator);
+            root.SetElementValue("Prefix", this.Prefix);
+            root.SetElementValue("Suffix", this.Suffix);
+            root.SetElementValue("Encoding", this.EncodingStoreString);
 
             try
             {
@@ -234,7 +234,7 @@ namespace Fenrarel.Civil.TableExport
                 // in step with those read by the constructor.
                 // CR is written as a character reference, so the reader doesn't turn it into LF.
                 var xmlSettings = new XmlWriterSettings { Indent = true, NewLineHandling = NewLineHandling.Entitize };
-                using (var writer = XmlWriter.Create(_xmlFilePath, xmlSettings)) xElem1.Save(writer);
+                using (var writer = XmlWriter.Create(_xmlFilePath, xmlSettings)) root.Save(writer);
                 return true;
             }
             catch (Exception) { return false; }
