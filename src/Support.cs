@@ -57,7 +57,7 @@ namespace Fenrarel.Civil.TableExport
             // Unlike ToDisplay, this method has no null check, so a null input throws in
             // Regex.Replace.
             // One pass, so the character after an escaped backslash doesn't start another pair.
-            string value = Regex.Replace(display, @"\\.", m =>
+            return Regex.Replace(display, @"\\.", m =>
             {
                 foreach (var pair in replPairs)
                 {
@@ -65,8 +65,6 @@ namespace Fenrarel.Civil.TableExport
                 }
                 return m.Value;
             }, RegexOptions.Singleline);
-
-            return value;
         }
 
         /// <summary>
